@@ -103,7 +103,7 @@ namespace VoiceTime
                 case 31:
                 case 41:
                 case 51:
-                    APIFunctions.PlaySound(sPath + "\\" + "minuta", 0, 0);
+                    APIFunctions.PlaySound(sPath + "\\" + "minuta" + ".wav", 0, 0);
                     break;
                 case 2:
                 case 3:
@@ -120,10 +120,10 @@ namespace VoiceTime
                 case 52:
                 case 53:
                 case 54:
-                    APIFunctions.PlaySound(sPath + "\\" + "minuty", 0, 0);
+                    APIFunctions.PlaySound(sPath + "\\" + "minuty" + ".wav", 0, 0);
                     break;
                 default:
-                    APIFunctions.PlaySound(sPath + "\\" + "minut", 0, 0);
+                    APIFunctions.PlaySound(sPath + "\\" + "minut" + ".wav", 0, 0);
                     break;
             }
         }
