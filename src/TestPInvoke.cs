@@ -15,11 +15,11 @@ namespace VoiceTime
             int Hour = v_time.Hour;
             int Minute = v_time.Minute;
 
-              // Flags of 0 play synchronously, so each clip finishes before the next starts and
-              // the order of speech holds.
-              APIFunctions.PlaySound(sPath + "\\" + "alarm.wav", 0, 0);
+            // Flags of 0 play synchronously, so each clip finishes before the next starts and
+            // the order of speech holds.
+            APIFunctions.PlaySound(sPath + "\\" + "alarm.wav", 0, 0);
 
-           // Воспроизводим ЧАС
+            // Воспроизводим ЧАС
             if (Hour < 20)
             {
                 // Hours 0 to 19 each have their own clip, so 13 plays "13.wav".
