@@ -8,7 +8,7 @@ namespace VoiceTime
     {
         public static void Main()
         {
-            string sPath = Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().GetName().CodeBase);
+            string sPath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase);
             SystemTime v_time = new SystemTime();
 
             APIFunctions.GetLocalTime(ref v_time);
